@@ -1,0 +1,178 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Two-way carousel control keeping its own static page, separate from correcao.pagina, so the two
+/// counters can differ.
+/// </summary>
+[Serializable]
+public class BotoesLoja : MonoBehaviour
+{
+	public bool direita;
+
+	public bool esquerda;
+
+	[NonSerialized]
+	public static bool clicouD;
+
+	[NonSerialized]
+	public static bool clicouE;
+
+	public bool trancar;
+
+	public float tempo;
+
+	public GameObject bdireita;
+
+	public GameObject besquerda;
+
+	public GameObject roleta;
+
+	public GameObject Colisor1;
+
+	public GameObject Colisor2;
+
+	[NonSerialized]
+	public static int pagina;
+
+	public virtual void Start()
+	{
+		clicouD = false;
+		clicouE = false;
+		tempo = 2f;
+		pagina = 1;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		// One timer serves both directions, so a left click made during a right turn shortens what
+		// is left of it.
+		if (clicouE == flag || clicouD == flag)
+		{
+			tempo -= Time.deltaTime;
+		}
+		// Right moves run before left moves, so if both flags are set, the right step happens
+		// first and the left one waits a full two seconds more.
+		if (clicouD == flag && pagina == 1 && !(tempo > 0f))
+		{
+			pagina = 2;
+			tempo = 2;
+			clicouD = false;
+			trancar = false;
+		}
+		if (clicouD == flag && pagina == 2 && !(tempo > 0f))
+		{
+			pagina = 3;
+			tempo = 2;
+			clicouD = false;
+			trancar = false;
+		}
+		if (clicouD == flag && pagina == 3 && !(tempo > 0f))
+		{
+			pagina = 4;
+			tempo = 2;
+			clicouD = false;
+			trancar = false;
+		}
+		if (clicouD == flag && pagina == 4 && !(tempo > 0f))
+		{
+			pagina = 1;
+			tempo = 2;
+			clicouD = false;
+			trancar = false;
+		}
+		if (clicouE == flag && pagina == 1 && !(tempo > 0f))
+		{
+			pagina = 4;
+			tempo = 2;
+			clicouE = false;
+			trancar = false;
+		}
+		if (clicouE == flag && pagina == 2 && !(tempo > 0f))
+		{
+			pagina = 1;
+			tempo = 2;
+			clicouE = false;
+			trancar = false;
+		}
+		if (clicouE == flag && pagina == 3 && !(tempo > 0f))
+		{
+			pagina = 2;
+			tempo = 2;
+			clicouE = false;
+			trancar = false;
+		}
+		if (clicouE == flag && pagina == 4 && !(tempo > 0f))
+		{
+			pagina = 3;
+			tempo = 2;
+			clicouE = false;
+			trancar = false;
+		}
+	}
+
+	public virtual void OnMouseOver()
+	{
+		bool flag = true;
+		// Unlike BotaoLojaE, nothing here blocks a new click while a turn is running, so repeated
+		// clicks restart the clip with the timer still going.
+		if (esquerda == flag && Input.GetButtonDown("Fire1"))
+		{
+			bdireita.animation.Play("Take 001");
+			clicouE = true;
+			trancar = true;
+			if (pagina == 1)
+			{
+				roleta.animation.Play("Take 06");
+			}
+			if (pagina == 2)
+			{
+				roleta.animation.Play("Take 09");
+			}
+			if (pagina == 3)
+			{
+				roleta.animation.Play("Take 08");
+			}
+			if (pagina == 4)
+			{
+				roleta.animation.Play("Take 07");
+			}
+		}
+		if (Input.GetButtonDown("Fire1") && direita == flag)
+		{
+			besquerda.animation.Play("Take 001");
+		}
+		// Page 5 is never set by this class, so the last branch only runs if pagina is given that
+		// value elsewhere.
+		if (direita == flag && Input.GetButtonDown("Fire1"))
+		{
+			if (pagina == 1)
+			{
+				roleta.animation.Play("Take 02");
+				clicouD = true;
+			}
+			if (pagina == 2)
+			{
+				roleta.animation.Play("Take 03");
+				clicouD = true;
+			}
+			trancar = true;
+			if (pagina == 3)
+			{
+				roleta.animation.Play("Take 04");
+				clicouD = true;
+			}
+			if (pagina == 4)
+			{
+				roleta.animation.Play("Take 05");
+				clicouD = true;
+			}
+			if (pagina == 5)
+			{
+				roleta.animation.Play("Take 06");
+				clicouD = true;
+			}
+		}
+	}
+}

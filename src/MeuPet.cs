@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Which owned pet is active, shared as static flags and saved as 0/1 under the u* keys.
+/// </summary>
+[Serializable]
+public class MeuPet : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool udog;
+
+	[NonSerialized]
+	public static bool ucat;
+
+	[NonSerialized]
+	public static bool ubat;
+
+	[NonSerialized]
+	public static bool upon;
+
+	public virtual void Start()
+	{
+		// A missing key reads as 0, so on first launch no pet is active.
+		udog = PlayerPrefs.GetInt("udog") == 1;
+		ucat = PlayerPrefs.GetInt("ucat") == 1;
+		upon = PlayerPrefs.GetInt("upon") == 1;
+		ubat = PlayerPrefs.GetInt("ubat") == 1;
+	}
+
+	public virtual void Update()
+	{
+		PlayerPrefs.SetInt("udog", (!udog) ? 0 : 1);
+		PlayerPrefs.SetInt("ucat", (!ucat) ? 0 : 1);
+		PlayerPrefs.SetInt("upon", (!upon) ? 0 : 1);
+		PlayerPrefs.SetInt("ubat", (!ubat) ? 0 : 1);
+	}
+}

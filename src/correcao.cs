@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Holds the shared page (1-4) read by the shop buttons; trava and travaD mirror the turn flags
+/// each frame.
+/// </summary>
+[Serializable]
+public class correcao : MonoBehaviour
+{
+	[NonSerialized]
+	public static int pagina;
+
+	public bool trava;
+
+	public bool travaD;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (BotaoLojaE.clicouE == flag)
+		{
+			trava = true;
+		}
+		else
+		{
+			trava = false;
+		}
+		if (BotaoLodaD.clicouD == flag)
+		{
+			travaD = true;
+		}
+		else
+		{
+			travaD = false;
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+	}
+}
