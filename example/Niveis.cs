@@ -38,9 +38,10 @@ public static class Niveis {
 		foreach (string modelo in new[] { "pet1", "pet2", "Dpet1", "Dpet2", "Cpet1", "Cpet2" })
 			Script<animacao2> (GameObject.Find (modelo));
 		Script<RotacaoPet> (GameObject.Find ("pet1"));
-		foreach (string col in new[] { "col1", "col2" }) {
-			GameObject.Find (col).collider.size = new Vector3 (1, 1, 1);
-			Pontos (GameObject.Find (col));
+		foreach (string nome in new[] { "col1", "col2" }) {
+			GameObject col = GameObject.Find (nome);
+			col.collider.size = new Vector3 (1, 1, 1);
+			Pontos (col);
 		}
 		Script<Click> (toque);
 		Fileira<obstac1> (1, 20);

@@ -40,7 +40,7 @@ public static class Programa {
 		if (comando == "key" && Enum.TryParse (valor, out tecla) && Enum.IsDefined (tecla))
 			return Quadro (null, false, tecla);
 		if (comando == "wait" && float.TryParse (valor, NumberStyles.Float, CultureInfo.InvariantCulture, out segundos)) {
-			for (int i = 0; i < Math.Round (segundos / Time.deltaTime); i++)
+			for (double i = 0, quadros = Math.Round (segundos / Time.deltaTime); i < quadros; i++)
 				if (!Quadro (null, false, 0))
 					return false;
 			return true;

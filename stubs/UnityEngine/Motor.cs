@@ -15,6 +15,7 @@ namespace UnityEngine {
 		internal static string proximo;
 		static readonly HashSet<MonoBehaviour> iniciados = new HashSet<MonoBehaviour> ();
 		static HashSet<(Collider, Collider)> pares = new HashSet<(Collider, Collider)> ();
+		static readonly Dictionary<(Type, string), MethodInfo> metodos = new Dictionary<(Type, string), MethodInfo> ();
 
 		public static void Carregar (string nome) {
 			objetos.Clear ();
@@ -80,9 +81,11 @@ namespace UnityEngine {
 				Chamar (c, mensagem, a);
 		}
 
-		// Messages are found by name, private or public, as the scripts declare them.
+		// Messages are found by name, private or public, as the scripts declare them, once a class.
 		static void Chamar (MonoBehaviour c, string mensagem, params object[] argumentos) {
-			MethodInfo metodo = c.GetType ().GetMethod (mensagem, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			MethodInfo metodo;
+			if (!metodos.TryGetValue ((c.GetType (), mensagem), out metodo))
+				metodos[(c.GetType (), mensagem)] = metodo = c.GetType ().GetMethod (mensagem, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (metodo != null)
 				metodo.Invoke (c, argumentos);
 		}
