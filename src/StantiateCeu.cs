@@ -35,7 +35,7 @@ public Texture2D quatro;
 		this.renderer.material.mainTexture=um;
 		
 		
-	if (r>=49)
+	if (r<=49)
 		this.renderer.material.mainTexture=dois;
 	
 	

@@ -117,8 +117,11 @@ public class Trabalhos {
 		Jogar (1.5f, 0);
 		Assert.Equal ("JogoSwingPet", Motor.nivel);
 		Assert.InRange (ceu.transform.position.y, 70, 76);
-		Texture textura = ceu.renderer.material.mainTexture;
-		Assert.Equal (ceu.GetComponent<StantiateCeu> ().r >= 49 ? "dois" : null, textura == null ? null : textura.name);
+		StantiateCeu texturas = ceu.GetComponent<StantiateCeu> ();
+		Assert.Equal (texturas.r >= 50 ? "um" : "dois", ceu.renderer.material.mainTexture.name);
+		texturas.r = 50;
+		Fazer ("wait 0.0167");
+		Assert.Equal ("um", ceu.renderer.material.mainTexture.name);
 		Assert.NotEqual (0, GameObject.Find ("Cenario").transform.rotation.y);
 	}
 
