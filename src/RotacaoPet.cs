@@ -12,8 +12,8 @@ public class RotacaoPet : MonoBehaviour {
 	
 	// Acts only while Click.lado is true.
 	if(Click.lado == lado){
-		Quaternion rotacao = transform.rotation;
+		Vector3 rotacao = transform.eulerAngles;
 		rotacao.y = 90;
-		transform.rotation = rotacao;
+		transform.eulerAngles = rotacao;
 	}}
 }

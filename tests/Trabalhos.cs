@@ -99,7 +99,9 @@ public class Trabalhos {
 		Assert.False (Visivel ("Dpet2") || Visivel ("heli2") || Visivel ("aheli2") || Visivel ("pet1") || Visivel ("Cpet1"));
 		Assert.True (GameObject.Find ("col1").collider.enabled);
 		Assert.False (GameObject.Find ("col2").collider.enabled);
-		Assert.Equal (90, GameObject.Find ("pet1").transform.rotation.y);
+		Vector3 frente = GameObject.Find ("pet1").transform.rotation * new Vector3 (0, 0, 1);
+		Assert.Equal (1, frente.x, 4);
+		Assert.Equal (0, frente.z, 4);
 	}
 
 	[Fact]

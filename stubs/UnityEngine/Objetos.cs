@@ -1,6 +1,7 @@
 // Plain stand-in for the Unity engine: the objects and components that the scripts of src/ use,
 // written from how they call them. No rendering, physics or animation is done: a renderer is only
 // shown or hidden, and an animation only remembers the clip that plays.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -69,6 +70,22 @@ namespace UnityEngine {
 		public Quaternion rotation {
 			get { return parent == null ? localRotation : parent.rotation * localRotation; }
 			set { localRotation = parent == null ? value : Quaternion.Inverse (parent.rotation) * value; }
+		}
+
+		// The turn as the degrees (0 to 360) that Quaternion.Euler takes.
+		public Vector3 eulerAngles {
+			get {
+				Quaternion q = rotation;
+				double x = Math.Asin (Math.Clamp (2 * (q.w * q.x - q.y * q.z), -1, 1));
+				double y = Math.Atan2 (2 * (q.w * q.y + q.x * q.z), 1 - 2 * (q.x * q.x + q.y * q.y));
+				double z = Math.Atan2 (2 * (q.w * q.z + q.x * q.y), 1 - 2 * (q.x * q.x + q.z * q.z));
+				return new Vector3 (Graus (x), Graus (y), Graus (z));
+			}
+			set { rotation = Quaternion.Euler (value.x, value.y, value.z); }
+		}
+
+		static float Graus (double radianos) {
+			return (float) ((radianos * 180 / Math.PI + 360) % 360);
 		}
 
 		// Both move and turn in the object's own axes.
