@@ -106,7 +106,7 @@ public GameObject Colisor2;
 		}
 		
 		
-		if (direita==x)
+		if (correcao.pagina == 1)
 		 {
 			 roleta.animation.Play("Take 02");
 			 clicouD = true;
