@@ -35,14 +35,12 @@ public GameObject Colisor2;
 	
 	void Update () {
 	
-		bool x=true;
-		
-		if (clicouD == x)
+		if (clicouD)
 		tempo -=Time.deltaTime;
 		
 	   // Clearing clicouD in each branch stops the next page check from also firing in the same
 	   // frame.
-	   if (clicouD == x && correcao.pagina == 1 && tempo <=0)
+	   if (clicouD && correcao.pagina == 1 && tempo <=0)
 		{
 		correcao.pagina = 2;
 		 
@@ -56,7 +54,7 @@ public GameObject Colisor2;
 		
 		
 		
-		if (clicouD == x && correcao.pagina == 2 && tempo <=0)
+		if (clicouD && correcao.pagina == 2 && tempo <=0)
 		{
 			correcao.pagina = 3;
 			 
@@ -70,7 +68,7 @@ public GameObject Colisor2;
 		
 		
 		
-		if (clicouD == x && correcao.pagina == 3 && tempo <=0)
+		if (clicouD && correcao.pagina == 3 && tempo <=0)
 		{
 			correcao.pagina = 4;
 			 
@@ -83,7 +81,7 @@ public GameObject Colisor2;
 			
 		
 		
-		if (clicouD == x && correcao.pagina == 4 && tempo <=0)
+		if (clicouD && correcao.pagina == 4 && tempo <=0)
 		{
 			correcao.pagina = 1;
 			 
@@ -95,11 +93,10 @@ public GameObject Colisor2;
 			}
 	}
 	  void  OnMouseOver (){
-		bool x=true;
 	
 	// A click is ignored while either button's roll is still pending.
 	if (Input.GetButtonDown("Fire1") && BotaoLojaE.clicouE == false && clicouD == false ){
-		if (direita==x)
+		if (direita)
 		 {
 			 besquerda.animation.Play("Take 001");
 			 clicouD = true;

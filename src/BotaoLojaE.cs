@@ -28,32 +28,31 @@ public class BotaoLojaE : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (clicouE == flag)
+		if (clicouE)
 		{
 			tempo -= Time.deltaTime;
 		}
 		// Each page test runs once per turn because clicouE is cleared in the same block, so later
 		// checks in this frame fail.
-		if (clicouE == flag && correcao.pagina == 1 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 1 && !(tempo > 0f))
 		{
 			correcao.pagina = 4;
 			tempo = 2;
 			clicouE = false;
 		}
-		if (clicouE == flag && correcao.pagina == 2 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 2 && !(tempo > 0f))
 		{
 			correcao.pagina = 1;
 			tempo = 2;
 			clicouE = false;
 		}
-		if (clicouE == flag && correcao.pagina == 3 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 3 && !(tempo > 0f))
 		{
 			correcao.pagina = 2;
 			tempo = 2;
 			clicouE = false;
 		}
-		if (clicouE == flag && correcao.pagina == 4 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 4 && !(tempo > 0f))
 		{
 			correcao.pagina = 3;
 			tempo = 2;
@@ -63,10 +62,9 @@ public class BotaoLojaE : MonoBehaviour
 
 	public virtual void OnMouseOver()
 	{
-		bool flag = true;
 		// A click is ignored while either button's turn is still running, so two turns never
 		// overlap.
-		if (esquerda == flag && !BotaoLodaD.clicouD && !clicouE && Input.GetButtonDown("Fire1"))
+		if (esquerda && !BotaoLodaD.clicouD && !clicouE && Input.GetButtonDown("Fire1"))
 		{
 			besquerda.animation.Play("Take 001");
 			clicouE = true;

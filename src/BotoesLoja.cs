@@ -45,65 +45,64 @@ public class BotoesLoja : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// One timer serves both directions, so a left click made during a right turn shortens what
 		// is left of it.
-		if (clicouE == flag || clicouD == flag)
+		if (clicouE || clicouD)
 		{
 			tempo -= Time.deltaTime;
 		}
 		// Right moves run before left moves, so if both flags are set, the right step happens
 		// first and the left one waits a full two seconds more.
-		if (clicouD == flag && pagina == 1 && !(tempo > 0f))
+		if (clicouD && pagina == 1 && !(tempo > 0f))
 		{
 			pagina = 2;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouD == flag && pagina == 2 && !(tempo > 0f))
+		if (clicouD && pagina == 2 && !(tempo > 0f))
 		{
 			pagina = 3;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouD == flag && pagina == 3 && !(tempo > 0f))
+		if (clicouD && pagina == 3 && !(tempo > 0f))
 		{
 			pagina = 4;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouD == flag && pagina == 4 && !(tempo > 0f))
+		if (clicouD && pagina == 4 && !(tempo > 0f))
 		{
 			pagina = 1;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouE == flag && pagina == 1 && !(tempo > 0f))
+		if (clicouE && pagina == 1 && !(tempo > 0f))
 		{
 			pagina = 4;
 			tempo = 2;
 			clicouE = false;
 			trancar = false;
 		}
-		if (clicouE == flag && pagina == 2 && !(tempo > 0f))
+		if (clicouE && pagina == 2 && !(tempo > 0f))
 		{
 			pagina = 1;
 			tempo = 2;
 			clicouE = false;
 			trancar = false;
 		}
-		if (clicouE == flag && pagina == 3 && !(tempo > 0f))
+		if (clicouE && pagina == 3 && !(tempo > 0f))
 		{
 			pagina = 2;
 			tempo = 2;
 			clicouE = false;
 			trancar = false;
 		}
-		if (clicouE == flag && pagina == 4 && !(tempo > 0f))
+		if (clicouE && pagina == 4 && !(tempo > 0f))
 		{
 			pagina = 3;
 			tempo = 2;
@@ -114,10 +113,9 @@ public class BotoesLoja : MonoBehaviour
 
 	public virtual void OnMouseOver()
 	{
-		bool flag = true;
 		// Unlike BotaoLojaE, nothing here blocks a new click while a turn is running, so repeated
 		// clicks restart the clip with the timer still going.
-		if (esquerda == flag && Input.GetButtonDown("Fire1"))
+		if (esquerda && Input.GetButtonDown("Fire1"))
 		{
 			bdireita.animation.Play("Take 001");
 			clicouE = true;
@@ -139,13 +137,13 @@ public class BotoesLoja : MonoBehaviour
 				roleta.animation.Play("Take 07");
 			}
 		}
-		if (Input.GetButtonDown("Fire1") && direita == flag)
+		if (Input.GetButtonDown("Fire1") && direita)
 		{
 			besquerda.animation.Play("Take 001");
 		}
 		// Page 5 is never set by this class, so the last branch only runs if pagina is given that
 		// value elsewhere.
-		if (direita == flag && Input.GetButtonDown("Fire1"))
+		if (direita && Input.GetButtonDown("Fire1"))
 		{
 			if (pagina == 1)
 			{

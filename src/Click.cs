@@ -52,19 +52,17 @@ public class Click : MonoBehaviour {
 	
 	void Update () {
 	
-	bool  o = true; 
-	
 // The dog hides the cat and default models, then shows the dog model, helicopter parts and
 // collider only on the active side.
-if (MeuPet.udog==o){	
+if (MeuPet.udog){	
 		Cpet1.renderer.enabled = false;
 		Cpet2.renderer.enabled = false;
 	
 		pet1.renderer.enabled = false;
 		pet2.renderer.enabled = false;
 	
-		if (comecar.go==o){
-			if(lado==o){
+		if (comecar.go){
+			if(lado){
 				// Drifts toward the current side at half a unit per second, so 2 seconds on one
 				// side changes forca by 1.
 				forca += Time.deltaTime/2;
@@ -101,15 +99,15 @@ if (MeuPet.udog==o){
 	
 //--------------------------------------------------------------------------------	
 	
-if (MeuPet.ucat==o){	
+if (MeuPet.ucat){	
 		Dpet1.renderer.enabled = false;
 		Dpet2.renderer.enabled = false;
 	
 		pet1.renderer.enabled = false;
 		pet2.renderer.enabled = false;
 	
-		if (comecar.go==o){
-			if(lado==o){
+		if (comecar.go){
+			if(lado){
 				forca += Time.deltaTime/2;
 				Cpet1.renderer.enabled = true;
 			heli1.renderer.enabled = true;
@@ -141,10 +139,10 @@ if (MeuPet.ucat==o){
 	
 //--------------------------------------------------------------------------------	
 	
-		if (MeuPet.upon==o)
+		if (MeuPet.upon)
 		{
-			if (comecar.go==o){
-				if(lado==o){
+			if (comecar.go){
+				if(lado){
 					forca += Time.deltaTime/2;
 					pet1.renderer.enabled = true;
 					heli1.renderer.enabled = true;
@@ -179,7 +177,7 @@ if (MeuPet.ucat==o){
 	
 	
 	
-		if (MeuPet.ubat==o||(MeuPet.ubat==false && MeuPet.ucat==false && MeuPet.udog == false)){
+		if (MeuPet.ubat||(MeuPet.ubat==false && MeuPet.ucat==false && MeuPet.udog == false)){
 				// The bat, or no pet flag at all, uses the default models with the helicopter
 				// parts always hidden.
 				Dpet1.renderer.enabled = false;
@@ -192,8 +190,8 @@ if (MeuPet.ucat==o){
 			aheli2.renderer.enabled = false;
 		
 		
-		if (comecar.go==o){
-			if(lado==o){
+		if (comecar.go){
+			if(lado){
 				forca += Time.deltaTime/2;
 				pet1.renderer.enabled = true;
 				heli1.renderer.enabled = false;
@@ -236,10 +234,8 @@ if (MeuPet.ucat==o){
 	/// </summary>
 	void OnMouseOver() {
 	
-	bool  o = true; 
-		
-		if (comecar.go==o)
-		if (lado==o)
+		if (comecar.go)
+		if (lado)
 		{
 			if(Input.GetButtonDown("Fire1"))
 			{

@@ -12,8 +12,7 @@ public class Descer : MonoBehaviour {
 	/// Falls 12 units per second in local space, only after the countdown.
 	/// </summary>
 	void Update () {
-	bool o = true;
-	if (comecar.go==o)
+	if (comecar.go)
 	transform.Translate(0,Time.deltaTime * -12,0);
 	}
 }

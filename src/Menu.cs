@@ -22,10 +22,8 @@ public class Menu : MonoBehaviour {
 	
 	void OnMouseOver() {
 	
-	bool  o = true; 
-	
 	// jogo and loja are set per button object, so one script serves both menu buttons.
-	if (jogo==o){
+	if (jogo){
 			if(Input.GetButtonDown ("Fire1"))
 			{
 				Application.LoadLevel("LoadingSwingPet");
@@ -33,7 +31,7 @@ public class Menu : MonoBehaviour {
 		}
 		
 
-		if (loja==o)
+		if (loja)
 		{
 			if(Input.GetButtonDown ("Fire1"))
 			{

@@ -8,10 +8,8 @@ public class RotacaoPet : MonoBehaviour {
 	
 	void Update () {
 	
-	bool lado = true;
-	
 	// Acts only while Click.lado is true.
-	if(Click.lado == lado){
+	if(Click.lado){
 		Vector3 rotacao = transform.eulerAngles;
 		rotacao.y = 90;
 		transform.eulerAngles = rotacao;

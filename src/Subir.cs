@@ -9,10 +9,9 @@ public class Subir : MonoBehaviour {
 	
 	
 	void Update () {
-	bool o = true;
-	if (comecar.go==o){
+	if (comecar.go){
 	// Both sides move by forca; its sign alone sets the direction.
-	if(Click.lado==o){
+	if(Click.lado){
 		transform.Translate(Click.forca,0,0);}
 	if(Click.lado==false){
 		transform.Translate(Click.forca,0,0);}

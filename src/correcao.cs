@@ -21,8 +21,7 @@ public class correcao : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (BotaoLojaE.clicouE == flag)
+		if (BotaoLojaE.clicouE)
 		{
 			trava = true;
 		}
@@ -30,7 +29,7 @@ public class correcao : MonoBehaviour
 		{
 			trava = false;
 		}
-		if (BotaoLodaD.clicouD == flag)
+		if (BotaoLodaD.clicouD)
 		{
 			travaD = true;
 		}
