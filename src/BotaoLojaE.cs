@@ -34,25 +34,25 @@ public class BotaoLojaE : MonoBehaviour
 		}
 		// Each page test runs once per turn because clicouE is cleared in the same block, so later
 		// checks in this frame fail.
-		if (clicouE && correcao.pagina == 1 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 1 && tempo <= 0)
 		{
 			correcao.pagina = 4;
 			tempo = 2;
 			clicouE = false;
 		}
-		if (clicouE && correcao.pagina == 2 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 2 && tempo <= 0)
 		{
 			correcao.pagina = 1;
 			tempo = 2;
 			clicouE = false;
 		}
-		if (clicouE && correcao.pagina == 3 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 3 && tempo <= 0)
 		{
 			correcao.pagina = 2;
 			tempo = 2;
 			clicouE = false;
 		}
-		if (clicouE && correcao.pagina == 4 && !(tempo > 0f))
+		if (clicouE && correcao.pagina == 4 && tempo <= 0)
 		{
 			correcao.pagina = 3;
 			tempo = 2;

@@ -53,56 +53,56 @@ public class BotoesLoja : MonoBehaviour
 		}
 		// Right moves run before left moves, so if both flags are set, the right step happens
 		// first and the left one waits a full two seconds more.
-		if (clicouD && pagina == 1 && !(tempo > 0f))
+		if (clicouD && pagina == 1 && tempo <= 0)
 		{
 			pagina = 2;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouD && pagina == 2 && !(tempo > 0f))
+		if (clicouD && pagina == 2 && tempo <= 0)
 		{
 			pagina = 3;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouD && pagina == 3 && !(tempo > 0f))
+		if (clicouD && pagina == 3 && tempo <= 0)
 		{
 			pagina = 4;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouD && pagina == 4 && !(tempo > 0f))
+		if (clicouD && pagina == 4 && tempo <= 0)
 		{
 			pagina = 1;
 			tempo = 2;
 			clicouD = false;
 			trancar = false;
 		}
-		if (clicouE && pagina == 1 && !(tempo > 0f))
+		if (clicouE && pagina == 1 && tempo <= 0)
 		{
 			pagina = 4;
 			tempo = 2;
 			clicouE = false;
 			trancar = false;
 		}
-		if (clicouE && pagina == 2 && !(tempo > 0f))
+		if (clicouE && pagina == 2 && tempo <= 0)
 		{
 			pagina = 1;
 			tempo = 2;
 			clicouE = false;
 			trancar = false;
 		}
-		if (clicouE && pagina == 3 && !(tempo > 0f))
+		if (clicouE && pagina == 3 && tempo <= 0)
 		{
 			pagina = 2;
 			tempo = 2;
 			clicouE = false;
 			trancar = false;
 		}
-		if (clicouE && pagina == 4 && !(tempo > 0f))
+		if (clicouE && pagina == 4 && tempo <= 0)
 		{
 			pagina = 3;
 			tempo = 2;

@@ -30,9 +30,9 @@ public class MeuPet : MonoBehaviour
 
 	public virtual void Update()
 	{
-		PlayerPrefs.SetInt("udog", (!udog) ? 0 : 1);
-		PlayerPrefs.SetInt("ucat", (!ucat) ? 0 : 1);
-		PlayerPrefs.SetInt("upon", (!upon) ? 0 : 1);
-		PlayerPrefs.SetInt("ubat", (!ubat) ? 0 : 1);
+		PlayerPrefs.SetInt("udog", udog ? 1 : 0);
+		PlayerPrefs.SetInt("ucat", ucat ? 1 : 0);
+		PlayerPrefs.SetInt("upon", upon ? 1 : 0);
+		PlayerPrefs.SetInt("ubat", ubat ? 1 : 0);
 	}
 }
