@@ -1,18 +1,15 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Left carousel button. Clicking starts a two-second turn and moves the shared page back by one
 /// only after the timer runs out, so page 1 wraps to 4.
 /// </summary>
-[Serializable]
 public class BotaoLojaE : MonoBehaviour
 {
 	public bool esquerda;
 
 	public GameObject besquerda;
 
-	[NonSerialized]
 	public static bool clicouE;
 
 	public float tempo;

@@ -1,21 +1,17 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Two-way carousel control keeping its own static page, separate from correcao.pagina, so the two
 /// counters can differ.
 /// </summary>
-[Serializable]
 public class BotoesLoja : MonoBehaviour
 {
 	public bool direita;
 
 	public bool esquerda;
 
-	[NonSerialized]
 	public static bool clicouD;
 
-	[NonSerialized]
 	public static bool clicouE;
 
 	public bool trancar;
@@ -32,7 +28,6 @@ public class BotoesLoja : MonoBehaviour
 
 	public GameObject Colisor2;
 
-	[NonSerialized]
 	public static int pagina;
 
 	public virtual void Start()

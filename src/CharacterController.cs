@@ -1,9 +1,6 @@
-using System;
-
 /// <summary>
 /// Character movement states; the numbers are fixed by the : int values.
 /// </summary>
-[Serializable]
 public enum CharacterState : int
 {
 	Idle = 0,
@@ -13,7 +10,6 @@ public enum CharacterState : int
 	Jumping = 4,
 }
 
-[Serializable]
 public enum MovementTransferOnJump : int
 {
 	None = 0,

@@ -1,22 +1,16 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Which owned pet is active, shared as static flags and saved as 0/1 under the u* keys.
 /// </summary>
-[Serializable]
 public class MeuPet : MonoBehaviour
 {
-	[NonSerialized]
 	public static bool udog;
 
-	[NonSerialized]
 	public static bool ucat;
 
-	[NonSerialized]
 	public static bool ubat;
 
-	[NonSerialized]
 	public static bool upon;
 
 	public virtual void Start()

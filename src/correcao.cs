@@ -1,14 +1,11 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Holds the shared page (1-4) read by the shop buttons; trava and travaD mirror the turn flags
 /// each frame.
 /// </summary>
-[Serializable]
 public class correcao : MonoBehaviour
 {
-	[NonSerialized]
 	public static int pagina;
 
 	public bool trava;
